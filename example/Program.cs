@@ -35,7 +35,8 @@ foreach (string name in vanillaItems) {
 netScene.m_prefabs.AddRange(vanillaCreatures.Select(name => new GameObject(name)));
 scene.SetActive(true);
 
-Console.WriteLine($"[Example] NordeLia registered {ItemManager.Item.registeredItems.Count} items, {CreatureManager.Creature.registeredCreatures.Count} creatures and {ItemManager.PrefabManager.registeredPrefabs.Count} prefabs in all.");
+int items = ItemManager.Item.registeredItems.Count, creatures = CreatureManager.Creature.registeredCreatures.Count;
+Console.WriteLine($"[Example] NordeLia registered {items} items, {creatures} creatures, {ItemManager.PrefabManager.registeredPrefabs.Count - items - creatures} other prefabs and {PieceManager.MaterialReplacer.ObjectsToSwap.Count} shader swaps.");
 Console.WriteLine($"[Example] ObjectDB holds {objectDB.m_items.Count} items, ZNetScene {netScene.m_prefabs.Count} prefabs.");
 foreach (string language in new[] { "English", "Portuguese_Brazilian" }) {
     Localization.instance.SetupLanguage(language);

@@ -88,6 +88,8 @@ namespace NordeLia
         /// plugin.
         /// </summary>
         private static ConfigEntry<bool> _serverConfigLocked;
+        // Held for the plugin's life: a watcher that nothing references is collected and stops raising events.
+        private FileSystemWatcher _watcher;
 
         public void Awake()
         {   
@@ -1483,7 +1485,7 @@ namespace NordeLia
         private void SetupWatcher()
         {
             // The filter is the bare file name, identical to ConfigFileName.
-            FileSystemWatcher watcher = new(BepInEx.Paths.ConfigPath, ModGUID + ".cfg");
+            FileSystemWatcher watcher = _watcher = new(BepInEx.Paths.ConfigPath, ModGUID + ".cfg");
             // Changed, Created and Renamed all trigger a reload. Deleted is not subscribed, so
             // deleting the file leaves the loaded values in memory.
             watcher.Changed += ReadConfigValues;

@@ -12,7 +12,8 @@ namespace ServerSync {
         public string CurrentVersion;
         public string MinimumRequiredVersion;
         public bool ModRequired;
-        internal readonly List<ConfigEntryBase> m_entries = new();
+        // The synced entries, each with its config entry.
+        internal readonly List<object> m_entries = new();
         internal ConfigEntryBase m_lockingEntry;
 
         public ConfigSync(string name) {
@@ -20,8 +21,9 @@ namespace ServerSync {
         }
 
         public SyncedConfigEntry<T> AddConfigEntry<T>(ConfigEntry<T> configEntry) {
-            m_entries.Add(configEntry);
-            return new SyncedConfigEntry<T>(configEntry);
+            SyncedConfigEntry<T> synced = new(configEntry);
+            m_entries.Add(synced);
+            return synced;
         }
 
         /// <summary>While this entry is true on the server, the synchronized entries follow the server.</summary>

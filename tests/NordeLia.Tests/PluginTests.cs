@@ -39,6 +39,8 @@ namespace NordeLia.Tests {
         public void ConfigFileChangesAreReloadedOnTheMainThread() {
             NordeLiaPlugin plugin = Game.StartPlugin();
             ConfigEntry<bool> entry = ForceServerConfig(plugin);
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
 
             File.WriteAllText(Game.ConfigFile, "[General]\nForce Server Config = false\n");
             Thread.Sleep(500);

@@ -23,7 +23,6 @@ public class EffectList {
 public class Localization {
     private static Localization s_instance;
     private readonly Dictionary<string, string> m_words = new();
-    private string m_language;
 
     private Localization() {
         SetupLanguage("English");
@@ -33,12 +32,9 @@ public class Localization {
 
     /// <summary>Selects the language; its words are added after this (mods add theirs here too).</summary>
     public bool SetupLanguage(string language) {
-        m_language = language;
         m_words.Clear();
         return true;
     }
-
-    public string GetSelectedLanguage() => m_language;
 
     public void AddWord(string key, string value) => m_words[key] = value;
 

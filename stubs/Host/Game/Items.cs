@@ -47,8 +47,6 @@ public class Inventory {
 
     public void AddItem(ItemDrop.ItemData item) => m_inventory.Add(item);
 
-    public List<ItemDrop.ItemData> GetAllItems() => m_inventory;
-
     public int NrOfItems() => m_inventory.Count;
 
     public void MoveAll(Inventory fromInventory) {

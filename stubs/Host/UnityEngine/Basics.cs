@@ -4,9 +4,7 @@ using System;
 using System.Runtime.CompilerServices;
 
 namespace UnityEngine {
-    public record struct Vector3(float x, float y, float z) {
-        public static Vector3 zero => default;
-    }
+    public record struct Vector3(float x, float y, float z);
 
     public record struct Quaternion(float x, float y, float z, float w) {
         public static Quaternion identity => new(0f, 0f, 0f, 1f);
