@@ -68,12 +68,15 @@ namespace CreatureManager {
                 if (m_health != null) character.m_health = m_health();
                 if (m_regenAllHPTime != null) character.m_regenAllHPTime = m_regenAllHPTime();
             }
-            Tameable tameable = Prefab.GetComponent<Tameable>();
-            if (m_canBeTamed != null && m_canBeTamed() && tameable == null) {
-                Prefab.AddComponent<Tameable>();
-            }
-            else if (m_canBeTamed != null && !m_canBeTamed() && tameable != null) {
-                Object.Destroy(tameable);
+            if (m_canBeTamed != null) {
+                bool canBeTamed = m_canBeTamed();
+                Tameable tameable = Prefab.GetComponent<Tameable>();
+                if (canBeTamed && tameable == null) {
+                    Prefab.AddComponent<Tameable>();
+                }
+                else if (!canBeTamed && tameable != null) {
+                    Object.Destroy(tameable);
+                }
             }
             MonsterAI monsterAI = Prefab.GetComponent<MonsterAI>();
             if (monsterAI != null && m_foodItems != null) {
