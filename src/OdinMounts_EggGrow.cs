@@ -26,8 +26,8 @@ namespace NordeLia {
         private ItemDrop m_item;
 
         /// <summary>
-        /// Cached growth state, read from the ZDO in Awake. The owner changes it only on
-        /// transitions, so the ZDO is written once per start or stop rather than on every update.
+        /// Cached growth state, read from the ZDO in Awake and on every update. The owner writes the
+        /// ZDO only on transitions, so it is written once per start or stop rather than on every update.
         /// </summary>
         private bool m_growing;
         private void Awake() {
@@ -67,7 +67,14 @@ namespace NordeLia {
         }
 
         private void GrowUpdate() {
-            if (m_nview == null || !m_nview.IsValid() || !m_nview.IsOwner() || m_nview.GetZDO() == null || m_item == null) {
+            if (m_nview == null || !m_nview.IsValid() || m_nview.GetZDO() == null || m_item == null) {
+                return;
+            }
+
+            // Re-read the shared state: a new owner keeps the start, and other clients mirror it.
+            m_growing = m_nview.GetZDO().GetFloat(GrowStartKey, 0f) > 0f;
+            UpdateVisuals();
+            if (!m_nview.IsOwner()) {
                 return;
             }
 

@@ -128,7 +128,7 @@ namespace NordeLia.Tests {
         }
 
         [Fact]
-        public void EggStopsWhenStackedAndWaitsForAGrownPrefab() {
+        public void EggStopsWhenStackedKeepsItsStartForANewOwnerAndWaitsForAGrownPrefab() {
             Game.StartNetwork();
             OdinMounts_EggGrow egg = Egg(Creature("JJ_ElephantWar01"));
             Game.Step(2);
@@ -139,6 +139,17 @@ namespace NordeLia.Tests {
             Assert.Equal(0f, egg.GetComponent<ZNetView>().GetZDO().GetFloat("OdinMounts_EggGrow_growStart"));
             Assert.Empty(Object.FindObjectsOfType<Character>());
             Object.Destroy(egg.gameObject);
+
+            // Another peer started the growth; handed to this peer, the egg keeps that start.
+            OdinMounts_EggGrow handedOver = Egg(Creature("JJ_ElephantWar01"));
+            ZDO zdo = handedOver.GetComponent<ZNetView>().GetZDO();
+            zdo.SetOwner(2);
+            zdo.Set("OdinMounts_EggGrow_growStart", Time.time);
+            Game.Step(3);
+            zdo.SetOwner(ZDOMan.GetSessionID());
+            Game.Step(2);
+            Assert.Single(Object.FindObjectsOfType<Character>());
+            Assert.True(handedOver == null);
 
             using ConsoleLog log = new();
             OdinMounts_EggGrow barren = Egg(null);
