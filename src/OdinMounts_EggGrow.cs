@@ -86,8 +86,7 @@ namespace NordeLia {
                 // The start is recorded only on the transition into growing, which keeps an
                 // existing start time.
                 if (!m_growing) {
-                    double timeSeconds = ZNet.instance.GetTimeSeconds();
-                    m_nview.GetZDO().Set(GrowStartKey, (float)timeSeconds);
+                    m_nview.GetZDO().Set(GrowStartKey, (float)ZNet.instance.GetTimeSeconds());
                     m_growing = true;
                     UpdateVisuals();
                 }
@@ -127,16 +126,16 @@ namespace NordeLia {
                 // unset.
                 return;
             }
-            GameObject gameObject = UnityEngine.Object.Instantiate(m_grownPrefab, base.transform.position, base.transform.rotation);
-            Character component = gameObject.GetComponent<Character>();
+            GameObject mount = Instantiate(m_grownPrefab, transform.position, transform.rotation);
+            Character character = mount.GetComponent<Character>();
             if (m_hatchEffect != null) {
-                m_hatchEffect.Create(base.transform.position, base.transform.rotation);
+                m_hatchEffect.Create(transform.position, transform.rotation);
             }
-            if (component != null) {
-                component.SetTamed(m_tamed);
+            if (character != null) {
+                character.SetTamed(m_tamed);
                 // Quality 1 leaves the prefab's default level.
                 if (m_item.m_itemData != null && m_item.m_itemData.m_quality > 1) {
-                    component.SetLevel(m_item.m_itemData.m_quality);
+                    character.SetLevel(m_item.m_itemData.m_quality);
                 }
             }
             m_nview.Destroy();
