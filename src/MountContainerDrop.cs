@@ -38,10 +38,9 @@ namespace NordeLia {
             if (m_container == null || m_container.GetInventory() == null || m_container.m_destroyedLootPrefab == null || m_container.GetInventory().NrOfItems() == 0) {
                 return;
             }
-            GameObject obj = Instantiate(m_container.m_destroyedLootPrefab, base.transform.position, base.transform.rotation);
-            Container component = obj.GetComponent<Container>();
-            if (component != null) {
-                component.GetInventory().MoveAll(m_container.GetInventory());
+            Container crate = Instantiate(m_container.m_destroyedLootPrefab, transform.position, transform.rotation).GetComponent<Container>();
+            if (crate != null) {
+                crate.GetInventory().MoveAll(m_container.GetInventory());
             }
             m_container.GetInventory().RemoveAll();
         }
