@@ -124,7 +124,7 @@ namespace NordeLia {
                 return;
             }
 
-            // 1. Safety Check: Ensure we have a prefab list
+            // Ensure we have a prefab list
             if (m_spawnPrefabs == null || m_spawnPrefabs.Count == 0) {
                 Debug.LogWarning("[FarmHeim] No prefabs set for FarmHeimCageGrow.");
                 // The cage is removed anyway, so the check does not repeat on every update.
@@ -132,9 +132,8 @@ namespace NordeLia {
                 return;
             }
 
-            // 2. Determine which baby prefab to spawn
-            int prefabIndex = Random.Range(0, m_spawnPrefabs.Count);
-            GameObject prefabToSpawn = m_spawnPrefabs[prefabIndex];
+            // Determine which baby prefab to spawn
+            GameObject prefabToSpawn = m_spawnPrefabs[Random.Range(0, m_spawnPrefabs.Count)];
 
             if (prefabToSpawn == null) {
                 Debug.LogWarning("[FarmHeim] FarmHeimCageGrow selected a null prefab.");
@@ -142,20 +141,20 @@ namespace NordeLia {
                 return;
             }
 
-            // 3. Instantiate the Instance
+            // Spawn the creature
             GameObject spawnedCreature = Instantiate(prefabToSpawn, transform.position, transform.rotation);
             Character creatureCharacter = spawnedCreature.GetComponent<Character>();
 
-            // 4. Effects
+            // Effects
             if (m_spawnEffect != null) {
                 m_spawnEffect.Create(transform.position, transform.rotation);
             }
 
-            // 5. Apply Tame status and Level (Quality)
+            // Apply Tame status and Level (Quality)
             if (creatureCharacter != null) {
                 creatureCharacter.SetTamed(m_tamed);
 
-                // We use the quality of the egg item to set the creature's starting level
+                // We use the quality of the cage item to set the creature's starting level
                 int quality = m_item.m_itemData.m_quality;
                 // Quality 1 keeps the prefab's default level. Quality 3 calls SetLevel(3).
                 if (quality > 1) {
@@ -163,7 +162,7 @@ namespace NordeLia {
                 }
             }
 
-            // 6. Final Step: Destroy this spawner object so it can't spawn again
+            // Destroy this spawner object so it can't spawn again
             m_nview.Destroy();
         }
 
