@@ -75,12 +75,10 @@ namespace NordeLia
             {
                 // A null message becomes an empty string, which cannot contain the marker, so a
                 // null log still goes through to Unity.
-                var m = (message?.ToString() ?? string.Empty);
                 // string.Contains is ordinal and case-sensitive. "PlatformUserID" hides the line,
                 // while "PlatformUserId" or "platformuserid" would still be written.
-                var remove = m.Contains("PlatformUserID");
                 // True lets Debug.Log run as normal; false suppresses it.
-                return !remove;
+                return !(message?.ToString() ?? string.Empty).Contains("PlatformUserID");
             }
         }
         /// <summary>
