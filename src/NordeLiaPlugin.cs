@@ -330,10 +330,10 @@ namespace NordeLia
             JJ_AnimationCat02.Name.English("JJ_CatAttack_02");
             JJ_AnimationCat02.Description.English("JJ_CatAttack_02");
             JJ_AnimationCat02.Configurable = Configurability.Stats;
-            ItemManager.Item JJ_AnimationCatCat01 = new("mar_lanrelix_pets", "JJ_CatAttack_03");
-            JJ_AnimationCatCat01.Name.English("JJ_CatAttack_03");
-            JJ_AnimationCatCat01.Description.English("JJ_CatAttack_03");
-            JJ_AnimationCatCat01.Configurable = Configurability.Stats;
+            ItemManager.Item JJ_AnimationCat03 = new("mar_lanrelix_pets", "JJ_CatAttack_03");
+            JJ_AnimationCat03.Name.English("JJ_CatAttack_03");
+            JJ_AnimationCat03.Description.English("JJ_CatAttack_03");
+            JJ_AnimationCat03.Configurable = Configurability.Stats;
             #endregion AnimationItemsCats
 
             #region Cat_Rag
@@ -1549,7 +1549,7 @@ namespace NordeLia
 
         #endregion ConfigOptions
 
-        private static int GetZDO(int prefabHash)
+        private static int GetZDOCount(int prefabHash)
         {
             int count = 0;
 
